@@ -588,9 +588,9 @@ namespace RNGTest
 			matrixControl1.DrawBoolField(ba);
 			Refresh();
 			
-			// Next is offered only when more than one full page remains; otherwise the stream is
+			// Next is offered when at least one whole page remains; otherwise the stream is
 			// closed right away.
-			if ((fsBits.Length-fsBits.Position)>8192) 
+			if ((fsBits.Length-fsBits.Position)>=8192) 
 			{	
 				buttonNext.Visible=true;
 			}

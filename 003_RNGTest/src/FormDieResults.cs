@@ -5,7 +5,7 @@ using System.Windows.Forms;
  
 namespace RNGTest
 {
-	public class FormTestResults : System.Windows.Forms.Form
+	public class FormDieResults : System.Windows.Forms.Form
 	{
 		#region Form declarations
 		/// <summary>
@@ -56,13 +56,32 @@ namespace RNGTest
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 
-		public FormTestResults()
+		public FormDieResults(DiehardData diehardData)
 		{
 			//
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
 
+			// Each gauge shows the value of the test named by the label on its row. GCD and
+			// Gorilla have no value in DiehardData, so their gauges show empty.
+			histogramHorizontal1.Number = 0;
+			histogramHorizontal2.Number = 0;
+			histogramHorizontal3.Number = diehardData.dOverLapping1;
+			histogramHorizontal4.Number = diehardData.dRanks31;
+			histogramHorizontal5.Number = diehardData.dRanks32;
+			histogramHorizontal6.Number = diehardData.dRanks6;
+			histogramHorizontal7.Number = diehardData.dMonkey20bit;
+			histogramHorizontal8.Number = diehardData.dMonkeyOPSO;
+			histogramHorizontal9.Number = diehardData.dCount1Stream1;
+			histogramHorizontal10.Number = diehardData.dCount1Specific;
+			histogramHorizontal11.Number = diehardData.dParkingLot;
+			histogramHorizontal12.Number = diehardData.dMinDistance;
+			histogramHorizontal13.Number = diehardData.dRandSPheres;
+			histogramHorizontal14.Number = diehardData.dSqeeze;
+			histogramHorizontal15.Number = diehardData.dOverSums;
+			histogramHorizontal16.Number = diehardData.dRunUp1;
+			histogramHorizontal17.Number = diehardData.dCrapsWins;
 		}
 
 		/// <summary>
@@ -484,7 +503,7 @@ namespace RNGTest
 			this.labelGorilla.TabIndex = 34;
 			this.labelGorilla.Text = "Gorilla";
 			// 
-			// FormTestResults
+			// FormDieResults
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.ClientSize = new System.Drawing.Size(528, 446);
@@ -522,7 +541,7 @@ namespace RNGTest
 			this.Controls.Add(this.histogramHorizontal3);
 			this.Controls.Add(this.histogramHorizontal2);
 			this.Controls.Add(this.histogramHorizontal1);
-			this.Name = "FormTestResults";
+			this.Name = "FormDieResults";
 			this.Text = "Test results";
 			this.ResumeLayout(false);
 

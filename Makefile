@@ -9,6 +9,8 @@ NUNIT = $(or $(NUGET_PACKAGES),$(HOME)/.nuget/packages)/nunit.consolerunner/3.16
 build:
 	gcc -Wall -shared -fPIC -o stubs/ezusb/libezusb.so stubs/ezusb/ezusb.c -lpthread
 	dotnet build RNGTest.slnx
+	# Mono's Process.Start finds the tools on PATH only when they are executable.
+	chmod +x stubs/bent/bin/Debug/net48/bent.exe
 
 test: build
 	$(STUBS) xvfb-run -a mono $(NUNIT) --noresult tests/bin/Debug/net48/Tests.dll

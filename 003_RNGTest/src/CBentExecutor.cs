@@ -19,7 +19,7 @@ namespace RNGTest
 		{
 			app_dir = Environment.SystemDirectory;
 
-			bent_path = app_dir + @"\bent.exe";
+			bent_path = Path.Combine(app_dir, "bent.exe");
 
 			bent_args = " -b -d -m 16 ";
 		}

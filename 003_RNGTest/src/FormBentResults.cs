@@ -83,10 +83,15 @@ namespace RNGTest
 		BentData bentData;
 
 		/// <summary>
+		/// The measures chosen in FormSelectTestsBent. Start builds no row for one left unchecked.
+		/// </summary>
+		BentSelection bentSelection;
+
+		/// <summary>
 		/// A null bentData makes Start throw a NullReferenceException on its first field access,
 		/// before any row is added.
 		/// </summary>
-		public FormBentResults(BentData bentData)
+		public FormBentResults(BentData bentData, BentSelection bentSelection)
 		{
 			//
 			// Required for Windows Form Designer support
@@ -95,6 +100,7 @@ namespace RNGTest
 
 			// This must come before Start, which reads this field rather than the parameter.
 			this.bentData=bentData;
+			this.bentSelection=bentSelection;
 			
 			// Runs after InitializeComponent, so the rows are added to a form whose client area is
 			// already 560 x 462.
@@ -127,7 +133,7 @@ namespace RNGTest
 			// When the tested field is null, no controls are created, and labelEntropy and
 			// histogramEntropy stay null. The same holds for every block below, so code that
 			// touches these fields afterwards has to allow for null.
-			if(bentData.entropy!=null)
+			if(bentSelection.Entropy && bentData.entropy!=null)
 			{
 				labelEntropy = new Label();
 				labelEntropy.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -169,7 +175,7 @@ namespace RNGTest
 				Next();
             }
 
-			if(bentData.bias!=null)
+			if(bentSelection.Bias && bentData.bias!=null)
 			{
 				labelBias = new Label();
 				labelBias.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -200,7 +206,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentData.ratio!=null)
+			if(bentSelection.Ratio && bentData.ratio!=null)
 			{
 				labelRatio = new Label();
 				labelRatio.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -231,7 +237,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentData.ratio!=null)
+			if(bentSelection.MonteCarlo && bentData.monte_carlo!=null)
 			{
 				labelMonteCarlo = new Label();
 				labelMonteCarlo.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -264,7 +270,7 @@ namespace RNGTest
             
 			// Both chi-square fields have to be present for this row to appear. If either one is
 			// null, the whole row is skipped.
-			if(bentData.chisquare!=null && bentData.chisquare2!=null)
+			if(bentSelection.Chisquare && bentData.chisquare!=null && bentData.chisquare2!=null)
 			{
 				labelChiSquare = new Label();
 				labelChiSquare.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -302,7 +308,7 @@ namespace RNGTest
 			// The sixteen serial-correlation blocks follow one pattern: a_NN drives the null test
 			// and the label text, and d_NN drives the bar. Each one adds its row only when a_NN is
 			// non-null.
-			if(bentData.a_01!=null)
+			if(bentSelection.a_01 && bentData.a_01!=null)
 			{
 				label1 = new Label();
 				label1.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -333,7 +339,7 @@ namespace RNGTest
 				Next();
             }
             
-			if(bentData.a_02!=null)
+			if(bentSelection.a_02 && bentData.a_02!=null)
 			{
 				label2 = new Label();
 				label2.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -364,7 +370,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentData.a_03!=null)
+			if(bentSelection.a_03 && bentData.a_03!=null)
 			{
 				label3 = new Label();
 				label3.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -395,7 +401,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentData.a_04!=null)
+			if(bentSelection.a_04 && bentData.a_04!=null)
 			{
 				label4 = new Label();
 				label4.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -426,7 +432,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentData.a_05!=null)
+			if(bentSelection.a_05 && bentData.a_05!=null)
 			{
 				label5 = new Label();
 				label5.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -457,7 +463,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentData.a_06!=null)
+			if(bentSelection.a_06 && bentData.a_06!=null)
 			{
 				label6 = new Label();
 				label6.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -488,7 +494,7 @@ namespace RNGTest
 				Next();	
 			}
 
-			if(bentData.a_07!=null)
+			if(bentSelection.a_07 && bentData.a_07!=null)
 			{
 				label7 = new Label();
 				label7.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -519,7 +525,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentData.a_08!=null)
+			if(bentSelection.a_08 && bentData.a_08!=null)
 			{
 				label8 = new Label();
 				label8.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -550,7 +556,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentData.a_09!=null)
+			if(bentSelection.a_09 && bentData.a_09!=null)
 			{
 				label9 = new Label();
 				label9.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -581,7 +587,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentData.a_10!=null)
+			if(bentSelection.a_10 && bentData.a_10!=null)
 			{
 				label10 = new Label();
 				label10.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -612,7 +618,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentData.a_11!=null)
+			if(bentSelection.a_11 && bentData.a_11!=null)
 			{
 				label11 = new Label();
 				label11.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -643,7 +649,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentData.a_12!=null)
+			if(bentSelection.a_12 && bentData.a_12!=null)
 			{
 				label12 = new Label();
 				label12.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -674,7 +680,7 @@ namespace RNGTest
 				Next();	
 			}
 
-			if(bentData.a_13!=null)
+			if(bentSelection.a_13 && bentData.a_13!=null)
 			{
 				label13 = new Label();
 				label13.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -705,7 +711,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentData.a_14!=null)
+			if(bentSelection.a_14 && bentData.a_14!=null)
 			{
 				label14 = new Label();
 				label14.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -736,7 +742,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentData.a_15!=null)
+			if(bentSelection.a_15 && bentData.a_15!=null)
 			{
 				label15 = new Label();
 				label15.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -767,7 +773,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentData.a_16!=null)
+			if(bentSelection.a_16 && bentData.a_16!=null)
 			{
 				label16 = new Label();
 				label16.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);

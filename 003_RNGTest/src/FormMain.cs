@@ -414,13 +414,11 @@ namespace RNGTest
 			/* Copy file */
 
 			Random rng=new Random();
-			// The random prefix keeps the copy's name apart from the source when both sit at the
-			// root of C:.
+			// The random prefix keeps the copy's name apart from the source when both sit in the
+			// temp folder.
 			string randomNumber=rng.Next(10000).ToString();
 			
-			int pos=filename.LastIndexOf("\\");
-			
-			string newFile="C:\\"+randomNumber+filename.Substring(pos+1,filename.Length-pos-1);
+			string newFile=Path.Combine(Path.GetTempPath(),randomNumber+Path.GetFileName(filename));
 			File.Copy(filename,newFile,true);
 
 			FormSelectTestsBent f=new FormSelectTestsBent();
@@ -433,9 +431,10 @@ namespace RNGTest
 
 			FormWait wait=new FormWait();
 			wait.Show();
-			// The short pause lets the wait window paint before the blocking Execute call takes
-			// over the UI thread.
+			// The short pause lets the wait window come up, and the pass through the message queue
+			// paints it before the blocking Execute call takes over the UI thread.
 			Thread.Sleep(100);
+			Application.DoEvents();
 			
 			CBentExecutor bent=new CBentExecutor();
 
@@ -446,7 +445,7 @@ namespace RNGTest
 			File.Delete(newFile);
 			wait.Close();
 
-			FormBentResults fresults=new FormBentResults(results);
+			FormBentResults fresults=new FormBentResults(results,f.bentSelection);
 			fresults.ShowDialog();
 			
 		}

@@ -10,7 +10,7 @@ build:
 	gcc -Wall -shared -fPIC -o stubs/ezusb/libezusb.so stubs/ezusb/ezusb.c -lpthread
 	dotnet build RNGTest.slnx
 	# Mono's Process.Start finds the tools on PATH only when they are executable.
-	chmod +x stubs/bent/bin/Debug/net48/bent.exe
+	chmod +x stubs/bent/bin/Debug/net48/bent.exe stubs/diewrap/bin/Debug/net48/diewrap.exe
 
 test: build
 	$(STUBS) xvfb-run -a mono $(NUNIT) --noresult tests/bin/Debug/net48/Tests.dll

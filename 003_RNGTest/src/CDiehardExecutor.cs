@@ -18,10 +18,10 @@ namespace RNGTest
 		public CDiehardExecutor()
 		{
             system_path = System.Environment.SystemDirectory;
-            // The tool is looked for in the system directory, which is also the working directory
-            // of the child process.
+            // The tool is looked for in the system directory, or on PATH when that is empty, as
+            // under Mono; the directory is also the working directory of the child process.
             app_dir = system_path;
-			diewrap_path = app_dir + @"\diewrap.exe";
+			diewrap_path = Path.Combine(app_dir, "diewrap.exe");
             diewrap_args = " -t 111111111111111 ";
         }
 

@@ -478,11 +478,9 @@ namespace RNGTest
 				Random rng=new Random();
 					string randomNumber=rng.Next(10000).ToString();
 			
-					int pos=filename.LastIndexOf("\\");
-			
 					// This copy takes a fixed "x" prefix instead of the random number drawn above,
 					// so two runs on files with the same name share one copy path.
-					string newFile="C:\\x"+filename.Substring(pos+1,filename.Length-pos-1);
+					string newFile=Path.Combine(Path.GetTempPath(),"x"+Path.GetFileName(filename));
 				
 				System.IO.File.Copy(filename,newFile,true);
 

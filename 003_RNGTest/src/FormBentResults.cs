@@ -83,11 +83,6 @@ namespace RNGTest
 		BentData bentData;
 
 		/// <summary>
-		/// The measures chosen in FormSelectTestsBent. Start builds no row for one left unchecked.
-		/// </summary>
-		BentSelection bentSelection;
-
-		/// <summary>
 		/// A null bentData makes Start throw a NullReferenceException on its first field access,
 		/// before any row is added.
 		/// </summary>
@@ -100,7 +95,29 @@ namespace RNGTest
 
 			// This must come before Start, which reads this field rather than the parameter.
 			this.bentData=bentData;
-			this.bentSelection=bentSelection;
+			// A measure left unchecked in FormSelectTestsBent is blanked, so Start builds no row for
+			// it. Chisquare stands for both chi-square values.
+			if(!bentSelection.Entropy) this.bentData.entropy=null;
+			if(!bentSelection.Bias) this.bentData.bias=null;
+			if(!bentSelection.Ratio) this.bentData.ratio=null;
+			if(!bentSelection.MonteCarlo) this.bentData.monte_carlo=null;
+			if(!bentSelection.Chisquare) this.bentData.chisquare=this.bentData.chisquare2=null;
+			if(!bentSelection.a_01) this.bentData.a_01=null;
+			if(!bentSelection.a_02) this.bentData.a_02=null;
+			if(!bentSelection.a_03) this.bentData.a_03=null;
+			if(!bentSelection.a_04) this.bentData.a_04=null;
+			if(!bentSelection.a_05) this.bentData.a_05=null;
+			if(!bentSelection.a_06) this.bentData.a_06=null;
+			if(!bentSelection.a_07) this.bentData.a_07=null;
+			if(!bentSelection.a_08) this.bentData.a_08=null;
+			if(!bentSelection.a_09) this.bentData.a_09=null;
+			if(!bentSelection.a_10) this.bentData.a_10=null;
+			if(!bentSelection.a_11) this.bentData.a_11=null;
+			if(!bentSelection.a_12) this.bentData.a_12=null;
+			if(!bentSelection.a_13) this.bentData.a_13=null;
+			if(!bentSelection.a_14) this.bentData.a_14=null;
+			if(!bentSelection.a_15) this.bentData.a_15=null;
+			if(!bentSelection.a_16) this.bentData.a_16=null;
 			
 			// Runs after InitializeComponent, so the rows are added to a form whose client area is
 			// already 560 x 462.
@@ -133,7 +150,7 @@ namespace RNGTest
 			// When the tested field is null, no controls are created, and labelEntropy and
 			// histogramEntropy stay null. The same holds for every block below, so code that
 			// touches these fields afterwards has to allow for null.
-			if(bentSelection.Entropy && bentData.entropy!=null)
+			if(bentData.entropy!=null)
 			{
 				labelEntropy = new Label();
 				labelEntropy.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -175,7 +192,7 @@ namespace RNGTest
 				Next();
             }
 
-			if(bentSelection.Bias && bentData.bias!=null)
+			if(bentData.bias!=null)
 			{
 				labelBias = new Label();
 				labelBias.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -206,7 +223,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentSelection.Ratio && bentData.ratio!=null)
+			if(bentData.ratio!=null)
 			{
 				labelRatio = new Label();
 				labelRatio.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -237,7 +254,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentSelection.MonteCarlo && bentData.monte_carlo!=null)
+			if(bentData.monte_carlo!=null)
 			{
 				labelMonteCarlo = new Label();
 				labelMonteCarlo.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -270,7 +287,7 @@ namespace RNGTest
             
 			// Both chi-square fields have to be present for this row to appear. If either one is
 			// null, the whole row is skipped.
-			if(bentSelection.Chisquare && bentData.chisquare!=null && bentData.chisquare2!=null)
+			if(bentData.chisquare!=null && bentData.chisquare2!=null)
 			{
 				labelChiSquare = new Label();
 				labelChiSquare.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -308,7 +325,7 @@ namespace RNGTest
 			// The sixteen serial-correlation blocks follow one pattern: a_NN drives the null test
 			// and the label text, and d_NN drives the bar. Each one adds its row only when a_NN is
 			// non-null.
-			if(bentSelection.a_01 && bentData.a_01!=null)
+			if(bentData.a_01!=null)
 			{
 				label1 = new Label();
 				label1.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -339,7 +356,7 @@ namespace RNGTest
 				Next();
             }
             
-			if(bentSelection.a_02 && bentData.a_02!=null)
+			if(bentData.a_02!=null)
 			{
 				label2 = new Label();
 				label2.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -370,7 +387,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentSelection.a_03 && bentData.a_03!=null)
+			if(bentData.a_03!=null)
 			{
 				label3 = new Label();
 				label3.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -401,7 +418,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentSelection.a_04 && bentData.a_04!=null)
+			if(bentData.a_04!=null)
 			{
 				label4 = new Label();
 				label4.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -432,7 +449,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentSelection.a_05 && bentData.a_05!=null)
+			if(bentData.a_05!=null)
 			{
 				label5 = new Label();
 				label5.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -463,7 +480,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentSelection.a_06 && bentData.a_06!=null)
+			if(bentData.a_06!=null)
 			{
 				label6 = new Label();
 				label6.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -494,7 +511,7 @@ namespace RNGTest
 				Next();	
 			}
 
-			if(bentSelection.a_07 && bentData.a_07!=null)
+			if(bentData.a_07!=null)
 			{
 				label7 = new Label();
 				label7.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -525,7 +542,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentSelection.a_08 && bentData.a_08!=null)
+			if(bentData.a_08!=null)
 			{
 				label8 = new Label();
 				label8.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -556,7 +573,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentSelection.a_09 && bentData.a_09!=null)
+			if(bentData.a_09!=null)
 			{
 				label9 = new Label();
 				label9.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -587,7 +604,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentSelection.a_10 && bentData.a_10!=null)
+			if(bentData.a_10!=null)
 			{
 				label10 = new Label();
 				label10.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -618,7 +635,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentSelection.a_11 && bentData.a_11!=null)
+			if(bentData.a_11!=null)
 			{
 				label11 = new Label();
 				label11.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -649,7 +666,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentSelection.a_12 && bentData.a_12!=null)
+			if(bentData.a_12!=null)
 			{
 				label12 = new Label();
 				label12.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -680,7 +697,7 @@ namespace RNGTest
 				Next();	
 			}
 
-			if(bentSelection.a_13 && bentData.a_13!=null)
+			if(bentData.a_13!=null)
 			{
 				label13 = new Label();
 				label13.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -711,7 +728,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentSelection.a_14 && bentData.a_14!=null)
+			if(bentData.a_14!=null)
 			{
 				label14 = new Label();
 				label14.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -742,7 +759,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentSelection.a_15 && bentData.a_15!=null)
+			if(bentData.a_15!=null)
 			{
 				label15 = new Label();
 				label15.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);
@@ -773,7 +790,7 @@ namespace RNGTest
 				Next();
 			}
 
-			if(bentSelection.a_16 && bentData.a_16!=null)
+			if(bentData.a_16!=null)
 			{
 				label16 = new Label();
 				label16.Location = new System.Drawing.Point(offset_x_lbl, offset_y_lbl);

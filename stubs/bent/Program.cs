@@ -30,9 +30,10 @@ namespace Bent
 			}
 
 			byte[] data = File.ReadAllBytes(filename);
-			double bits = data.LongLength * 8;
+			long length = data.LongLength * 8;
+			double bits = length;
 			long ones = 0;
-			for (long i = 0; i < data.LongLength * 8; i++)
+			for (long i = 0; i < length; i++)
 				ones += Bit(data, i);
 			double zeros = bits - ones;
 
@@ -44,7 +45,7 @@ namespace Bent
 			double exceed = 100 * Erfc(Math.Sqrt(chiSquare / 2));
 
 			Print("Entropy = {0} bits per bit.", entropy);
-			Print("Chi square distribution for {0} samples is {1}, and randomly", data.LongLength * 8, chiSquare);
+			Print("Chi square distribution for {0} samples is {1}, and randomly", length, chiSquare);
 			Print(" would exceed this value {0} percent of the times.", exceed);
 			Print("Bias defined as: (ones - zeros) / bits = {0} +/- {1}", (ones - zeros) / bits, 2 * ratioError);
 			Print("Ratio of single ones to all bits = {0} +/- {1}", ratio, ratioError);
@@ -67,8 +68,8 @@ namespace Bent
 			for (int k = 1; k <= lags; k++)
 			{
 				long pairs = 0;
-				for (long i = 0; i < data.LongLength * 8; i++)
-					pairs += Bit(data, i) & Bit(data, (i + k) % (data.LongLength * 8));
+				for (long i = 0; i < length; i++)
+					pairs += Bit(data, i) & Bit(data, (i + k) % length);
 				double correlation = (bits * pairs - (double)ones * ones) / (bits * ones - (double)ones * ones);
 				Print("Serial correlation coefficient a_" + k.ToString("00") + " = {0} +/- {1}", correlation, 1 / Math.Sqrt(bits));
 			}

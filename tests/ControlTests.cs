@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Threading;
 using NUnit.Framework;
 using static RNGTest.Tests.Reach;
@@ -18,6 +19,22 @@ namespace RNGTest.Tests
 			Assert.IsFalse(IsBlack(Pixel(matrix, 5, 5)));
 			matrix.DrawArray(new byte[] { 5, 5 });
 			Assert.IsTrue(IsBlack(Pixel(matrix, 5, 5)));
+		}
+
+		[Test]
+		public void BarsFillTheSizeTheirHostGives()
+		{
+			HistogramControl.HistogramControl vertical = new HistogramControl.HistogramControl();
+			vertical.Size = new Size(10, 200);
+			vertical.Number = 1;
+			Call(vertical, "DrawControl");
+			Assert.AreNotEqual(Color.White.ToArgb(), Field<Bitmap>(vertical, "bmpBackBuffer").GetPixel(5, 150).ToArgb());
+
+			HistogramHorizontal.HistogramHorizontal horizontal = new HistogramHorizontal.HistogramHorizontal();
+			horizontal.Size = new Size(200, 12);
+			horizontal.Number = 1;
+			Call(horizontal, "DrawControl");
+			Assert.AreNotEqual(Color.White.ToArgb(), Field<Bitmap>(horizontal, "bmpBackBuffer").GetPixel(150, 5).ToArgb());
 		}
 
 		[Test]

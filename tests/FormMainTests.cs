@@ -17,9 +17,11 @@ namespace RNGTest.Tests
 		MatrixControl.MatrixControl matrix;
 		HistogramControl.HistogramControl[] bars;
 
-		void Open()
+		void Open(string devicePath = null)
 		{
+			Environment.SetEnvironmentVariable("EZUSB_DEVICE", devicePath);
 			form = new FormMain();
+			Environment.SetEnvironmentVariable("EZUSB_DEVICE", null);
 			// The readers hand their data to the window with Invoke, which needs its handle.
 			form.Show();
 			matrix = Field<MatrixControl.MatrixControl>(form, "matrixControl1");
@@ -63,15 +65,7 @@ namespace RNGTest.Tests
 		public void ReadFromDeviceDrawsTheDeviceBytes()
 		{
 			string path = TempFile(new byte[] { 16, 32, 16, 40 });
-			Environment.SetEnvironmentVariable("EZUSB_DEVICE", path);
-			try
-			{
-				Open();
-			}
-			finally
-			{
-				Environment.SetEnvironmentVariable("EZUSB_DEVICE", null);
-			}
+			Open(path);
 			CDeviceReader device = Field<CDeviceReader>(form, "device");
 			device.Start();
 			WaitFor(() => bars[2].Number == 1);
@@ -79,6 +73,34 @@ namespace RNGTest.Tests
 			File.Delete(path);
 
 			AssertBars(0, 0, 1, 0, 0.5, 0.5);
+		}
+
+		[Test]
+		public void DeviceThatGivesNothingDrawsNothing()
+		{
+			string path = TempFile(new byte[0]);
+			Open(path);
+			CDeviceReader device = Field<CDeviceReader>(form, "device");
+			device.Start();
+			WaitFor(() => false, 1);
+			device.Stop();
+			File.Delete(path);
+
+			AssertBars();
+		}
+
+		[Test]
+		public void DeviceQueueStaysSmallWhileTheWindowIsBusy()
+		{
+			Open();
+			CDeviceReader device = Field<CDeviceReader>(form, "device");
+			device.Start();
+			// The message loop is not pumped, so the writer waits on its first Invoke.
+			Thread.Sleep(1500);
+			int queued = Field<System.Collections.Queue>(device, "queue").Count;
+			device.Stop();
+
+			Assert.LessOrEqual(queued, 4);
 		}
 
 		[Test]
@@ -95,6 +117,50 @@ namespace RNGTest.Tests
 			generator.Start(0, 0, 2);
 			Assert.IsTrue(IsBlack(Pixel(matrix, 0, 0)));
 			AssertBars(1);
+		}
+
+		[Test]
+		public void GeneratorStopsWhenAnotherSourceStartsOrTheWindowCloses()
+		{
+			Open();
+			CGenerator generator = Field<CGenerator>(form, "generator");
+			Action during = () => Call(form, "menuItem5_Click", null, EventArgs.Empty);
+			int chunks = 0;
+			generator.WriteArray += data => { if (chunks++ == 0) during(); };
+			generator.Start(0.5, 0, 3 * 32768);
+			Field<CDeviceReader>(form, "device").Stop();
+			Assert.AreEqual(1, chunks);
+
+			chunks = 0;
+			during = form.Close;
+			generator.Start(0.5, 0, 3 * 32768);
+			Assert.AreEqual(1, chunks);
+		}
+
+		void AssertNothingComesAfterStop()
+		{
+			WaitFor(() => false, 1);
+			Call(form, "buttonStop_Click", null, EventArgs.Empty);
+			WaitFor(() => false, 1);
+			Call(form, "Reset");
+			WaitFor(() => false, 1);
+			AssertBars();
+		}
+
+		[Test]
+		public void ChoosingASourceAgainStopsTheOneRunning()
+		{
+			Open();
+			string path = TempFile(new byte[4 << 20]);
+			Answer(path, path);
+			Call(form, "menuItem2_Click", null, EventArgs.Empty);
+			Call(form, "menuItem2_Click", null, EventArgs.Empty);
+			AssertNothingComesAfterStop();
+			File.Delete(path);
+
+			Call(form, "menuItem5_Click", null, EventArgs.Empty);
+			Call(form, "menuItem5_Click", null, EventArgs.Empty);
+			AssertNothingComesAfterStop();
 		}
 
 		[Test]
@@ -131,6 +197,22 @@ namespace RNGTest.Tests
 			Assert.IsFalse(IsBlack(Pixel(matrix, 100, 0)));
 			Assert.IsFalse(IsBlack(Pixel(matrix, 50, 0)));
 			Assert.IsTrue(IsBlack(Pixel(matrix, 150, 0)));
+		}
+
+		[Test]
+		public void PatternOfOnePageLeavesNoClosedStreamForNext()
+		{
+			Open();
+			string twoPages = TempFile(new byte[20000]);
+			string onePage = TempFile(new byte[10000]);
+			Answer(twoPages, onePage);
+			Call(form, "menuItem7_Click", null, EventArgs.Empty);
+			Call(form, "menuItem7_Click", null, EventArgs.Empty);
+			Call(form, "buttonNext_Click", null, EventArgs.Empty);
+			File.Delete(twoPages);
+			File.Delete(onePage);
+
+			Assert.IsFalse(Field<Button>(form, "buttonNext").Visible);
 		}
 
 		[Test]

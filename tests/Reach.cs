@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -43,16 +44,54 @@ namespace RNGTest.Tests
 		}
 
 		/// <summary>
-		/// Pumps the message loop, which the readers' Invoke calls need, until done or 20 s pass.
+		/// Pumps the message loop, which the readers' Invoke calls need, until done or the seconds pass.
 		/// </summary>
-		public static void WaitFor(Func<bool> done)
+		public static void WaitFor(Func<bool> done, int seconds = 20)
 		{
-			DateTime end = DateTime.Now.AddSeconds(20);
+			DateTime end = DateTime.Now.AddSeconds(seconds);
 			while (!done() && DateTime.Now < end)
 			{
 				Application.DoEvents();
 				Thread.Sleep(10);
 			}
+		}
+
+		static System.Windows.Forms.Timer timer;
+
+		/// <summary>
+		/// Answers the modal dialogs that open next, in turn, from a timer that ticks in their
+		/// message loops: a name is typed into the dialog's focused box and the dialog accepted;
+		/// null closes it. Answers left over from an earlier call are dropped.
+		/// </summary>
+		public static void Answer(params string[] answers)
+		{
+			Queue<string> left = new Queue<string>(answers);
+			Form answered = null;
+			if (timer != null)
+				timer.Stop();
+			timer = new System.Windows.Forms.Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				Form dialog = null;
+				foreach (Form open in Application.OpenForms)
+					if (open.Modal && open != answered)
+						dialog = open;
+				if (dialog == null)
+					return;
+				answered = dialog;
+				string answer = left.Dequeue();
+				if (left.Count == 0)
+					timer.Stop();
+				if (answer == null)
+				{
+					dialog.Close();
+					return;
+				}
+				dialog.ActiveControl.Text = answer;
+				((Button)dialog.AcceptButton).PerformClick();
+			};
+			timer.Start();
 		}
 
 		public static string TempFile(byte[] data)

@@ -191,38 +191,52 @@ namespace RndGenerator
 			Int64 Count = 0;
 			Int64 Total = BytesToDownload;
 
-			while(BytesToDownload > 0)
+			buttonSave.Enabled = false;
+			try
 			{
-				// The count is cast to UInt16, which holds the 32768-byte buffer length; a buffer
-				// larger than 65535 would wrap.
-				usb_bulk_read(0, FileBuffer, (UInt16)FileBuffer.Length);
-				// The last pass writes only the bytes still owed, so 3000 bytes takes one read and
-				// one 3000-byte write.
-				if(BytesToDownload <= FileBuffer.Length)
+				while(BytesToDownload > 0 && !IsDisposed)
 				{
-					DestFile.Write(FileBuffer, 0, (Int32) BytesToDownload);
-					Count += BytesToDownload;
-					BytesToDownload = 0;
+					// The count is cast to UInt16, which holds the 32768-byte buffer length; a buffer
+					// larger than 65535 would wrap. A failed read stops the save, so the file keeps only
+					// the bytes the device gave.
+					if(usb_bulk_read(0, FileBuffer, (UInt16)FileBuffer.Length) != 0)
+					{
+						MessageBox.Show("Can not read from the device", "Error");
+						break;
+					}
+					// The last pass writes only the bytes still owed, so 3000 bytes takes one read and
+					// one 3000-byte write.
+					if(BytesToDownload <= FileBuffer.Length)
+					{
+						DestFile.Write(FileBuffer, 0, (Int32) BytesToDownload);
+						Count += BytesToDownload;
+						BytesToDownload = 0;
+					}
+					else
+					{
+						DestFile.Write(FileBuffer, 0, FileBuffer.Length);
+						BytesToDownload -= FileBuffer.Length;
+						Count += FileBuffer.Length;
+					}
+					double percent = 0;
+					// Total is at least 1 because the control's minimum is 1, so this never divides by
+					// zero; for example 32768 of 100000 bytes gives 32.
+					percent = (double)Count / (double)Total;
+					percent = percent * 100;
+					progressBarFile.Value = (Int32) percent;
+					this.Refresh();
+					// Lets the form repaint and handle input while the loop runs on the UI thread; Save is
+					// disabled meanwhile, and closing the form ends the loop.
+					Application.DoEvents();
 				}
-				else
-				{
-					DestFile.Write(FileBuffer, 0, FileBuffer.Length);
-					BytesToDownload -= FileBuffer.Length;
-					Count += FileBuffer.Length;
-				}
-				double percent = 0;
-				// Total is at least 1 because the control's minimum is 1, so this never divides by
-				// zero; for example 32768 of 100000 bytes gives 32.
-				percent = (double)Count / (double)Total;
-				percent = percent * 100;
-				progressBarFile.Value = (Int32) percent;
-				this.Refresh();
-				// Lets the form repaint and handle input while the loop runs on the UI thread.
-				Application.DoEvents();
-			}
 
-			DestFile.Flush();
-			DestFile.Close();
+				DestFile.Flush();
+			}
+			finally
+			{
+				DestFile.Close();
+				buttonSave.Enabled = true;
+			}
 			// Resets the bar so the next save starts from empty.
 			progressBarFile.Value = 0;
 

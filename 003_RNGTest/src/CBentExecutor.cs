@@ -43,6 +43,8 @@ namespace RNGTest
 			System.IO.TextReader tr = sr;
 
 			string bent_output = tr.ReadToEnd();
+			bent_process.WaitForExit();
+			bent_process.Close();
 
 			BentData data = this.Parse(bent_output);
 

@@ -141,13 +141,19 @@ namespace RNGTest
 			{
 				// A fresh array each pass is needed because the queued reference is handed to the
 				// writer thread; reusing one buffer would let the next bulk read overwrite data
-				// still waiting in the queue.
+				// still waiting in the queue. A failed read ends the reader, so no unfilled buffer is
+				// queued as data.
 				read_buffer = new byte[512 * 64];
-				usb_bulk_read(0, read_buffer, (uint)read_buffer.Length);
+				if(usb_bulk_read(0, read_buffer, (uint)read_buffer.Length) != 0)
+					return;
 
 				lock(queue)
 				{
 					queue.Enqueue(read_buffer);                    
+					// The reader waits while the writer is four blocks behind, so the queue stays
+					// small however fast the device delivers.
+					while(queue.Count >= 4)
+						Monitor.Wait(queue);
 				}
 			}	
 		}
@@ -167,20 +173,23 @@ namespace RNGTest
 					{
 						write_buffer = (byte[])queue.Dequeue();
 						available = true;
+						Monitor.Pulse(queue);
 					}
 				}
 
 				// The available flag stays set while no WriteArray handler is attached, so the
 				// dequeued block is delivered once a handler subscribes, unless a later dequeue
-				// replaces it first.
-				if(available != false && writeArrayHandlers != null)
+				// replaces it first. The handlers are read once, so one that unsubscribes meanwhile
+				// leaves no null to call.
+				WriteArrayEventHandler handlers = writeArrayHandlers;
+				if(available != false && handlers != null)
 				{
-					writeArrayHandlers(write_buffer);
+					handlers(write_buffer);
 					available = false;
 				}
 				
-				// At most one block is delivered per pass, about 20 per second, so if reads run
-				// faster than that the queue keeps growing.
+				// At most one block is delivered per pass, about 20 per second; a faster reader waits
+				// for the queue to drain.
 				Thread.Sleep(50);
 			}
 		}

@@ -46,9 +46,11 @@ namespace RNGTest
             StreamReader sr = dieWrap.StandardOutput;
             TextReader tr = sr;
 
-            // Reading all of standard output before returning is the only wait on the process; the
-            // call blocks until the tool closes its output.
+            // Reading all of standard output blocks until the tool closes its output; the process
+            // is then waited for and its handles released.
             string output = tr.ReadToEnd();
+            dieWrap.WaitForExit();
+            dieWrap.Close();
 
             DiehardData diehardData = Parse(output);
 

@@ -66,7 +66,7 @@ namespace RNGTest
 			try
 			{
 				// The stream is kept in a field so Stop can close it from another thread.
-				fs = new FileStream(this.filename, FileMode.Open); 
+				fs = new FileStream(this.filename, FileMode.Open, FileAccess.Read); 
 			}
 			catch (Exception)
 			{

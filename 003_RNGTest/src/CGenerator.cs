@@ -70,8 +70,13 @@ namespace RNGTest
 
 		}
 
+		/// <summary>
+		/// Called from a handler that runs while Start is drawing a chunk; Start sends no further
+		/// chunk.
+		/// </summary>
 		public void Stop()
 		{
+			N = 0;
 			if(threadGenerator != null)
 				threadGenerator.Abort();
 		}

@@ -292,6 +292,8 @@ namespace RNGTest
 			{
 				device.Stop();
 			}
+			file.Stop();
+			generator.Stop();
 
 			buttonStop.Visible=true;
 
@@ -307,6 +309,8 @@ namespace RNGTest
 		{
 			Reset();
 			file.Stop();
+			device.Stop();
+			generator.Stop();
 			buttonStop.Visible=true;
 			device.Start();
 		}
@@ -399,6 +403,8 @@ namespace RNGTest
 		{
 			if (device!=null) device.Stop();
 			if (file!=null) file.Stop();
+			if (generator!=null) generator.Stop();
+			if (fsBits!=null) fsBits.Close();
 		}
 
 		private void menuItemTestBent_Click(object sender, System.EventArgs e)
@@ -504,13 +510,14 @@ namespace RNGTest
 			
 			FormGenerate f=new FormGenerate();
 		
-			f.ShowDialog();
+			if (f.ShowDialog()!=DialogResult.OK) return;
 
 			double a_01=f.a_01;
 			double p=f.p;
 			int N=f.N;
 	
-			// Values are read from the dialog whatever way it was closed.
+			// Stop halts the generator after the chunk it is drawing.
+			buttonStop.Visible=true;
 			generator.Start(p,a_01,N);
 		}
 
@@ -523,10 +530,12 @@ namespace RNGTest
 				return;
 			}
 			
-			// Only whole 8192-byte pages are shown; a shorter tail hides Next and is never drawn.
+			// Only whole 8192-byte pages are shown; a shorter tail hides Next, is never drawn, and
+			// its file is closed.
 			if ((fsBits.Length-fsBits.Position)<8192) 
 			{	
-				
+				fsBits.Close();
+				fsBits=null;
 				buttonNext.Visible=false;
 				return;
 			}
@@ -565,15 +574,17 @@ namespace RNGTest
 			
 			if (fsBits!=null) fsBits.Close();
 
-			fsBits=new System.IO.FileStream(filename,FileMode.Open);
+			fsBits=new System.IO.FileStream(filename,FileMode.Open,FileAccess.Read);
 
 			
 
 			long fileLength=fsBits.Length;
 
+			// A file shorter than one page is closed, and Next, finding no stream, hides itself.
 			if (fileLength<8192) 
 			{
-				
+				fsBits.Close();
+				fsBits=null;
 				return;
 			}
 
@@ -586,12 +597,16 @@ namespace RNGTest
 			Refresh();
 			
 			// Next is offered when at least one whole page remains; otherwise the stream is
-			// closed right away.
+			// closed right away, and Next, finding no stream, hides itself.
 			if ((fsBits.Length-fsBits.Position)>=8192) 
 			{	
 				buttonNext.Visible=true;
 			}
-			else fsBits.Close();
+			else
+			{
+				fsBits.Close();
+				fsBits=null;
+			}
 
 		}
 

@@ -54,7 +54,8 @@ int usb_resetpipe(unsigned long num)
 
 /*
  * Fills the whole buffer, starting the file again from its start when it ends. Each call takes
- * about 50 ms, as a real transfer does.
+ * about 50 ms, as a real transfer does. Returns 0 when the buffer is filled, non-zero when the
+ * device is not open or gives nothing, as a failed transfer does.
  */
 int usb_bulk_read(int offset, unsigned char *buff, unsigned int byte_count)
 {
@@ -75,7 +76,7 @@ int usb_bulk_read(int offset, unsigned char *buff, unsigned int byte_count)
 		filled += got;
 	}
 	pthread_mutex_unlock(&device_lock);
-	return 0;
+	return filled < byte_count;
 }
 
 int usb_init(unsigned char *buffer, unsigned int len)

@@ -13,8 +13,8 @@ namespace HistogramControl {
 		/// </summary>
 		private System.ComponentModel.Container components;
     /// <summary>
-    /// Sized once in the constructor from the 8×120 designer size; later resizing does not resize
-    /// it.
+    /// Sized in the constructor from the 8×120 designer size, and made again at the control's
+    /// size when a paint finds the control resized.
     /// </summary>
     private Bitmap bmpBackBuffer;
     private double number_to_draw = 0.5;
@@ -42,6 +42,7 @@ namespace HistogramControl {
 			if( disposing ) {
 				if( components != null )
 					components.Dispose();
+				bmpBackBuffer.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -133,6 +134,11 @@ namespace HistogramControl {
     }
 
     protected virtual void DrawControl() {
+      if (bmpBackBuffer.Size != this.ClientSize) {
+        bmpBackBuffer.Dispose();
+        bmpBackBuffer = new Bitmap(this.ClientRectangle.Width, 
+          this.ClientRectangle.Height);
+      }
       Graphics gra = Graphics.FromImage (bmpBackBuffer);
       Brush br = System.Drawing.Brushes.White;
       Rectangle all_rc = new 
@@ -172,6 +178,7 @@ namespace HistogramControl {
       if (gr_br == null) 
         return;
       gra.FillRectangle(gr_br, rc);
+      gr_br.Dispose();
       gra.DrawRectangle(Pens.Black, rc);
       gra.Dispose();
     }

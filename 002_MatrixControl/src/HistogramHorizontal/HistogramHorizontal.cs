@@ -14,8 +14,8 @@ namespace HistogramHorizontal {
 		/// </summary>
 		private System.ComponentModel.Container components;
     /// <summary>
-    /// Sized once in the constructor from the 120×10 designer size; later resizing does not resize
-    /// it.
+    /// Sized in the constructor from the 120×10 designer size, and made again at the control's
+    /// size when a paint finds the control resized.
     /// </summary>
     private Bitmap bmpBackBuffer;
     private double number_to_draw = 0.5;
@@ -43,6 +43,7 @@ namespace HistogramHorizontal {
 			if( disposing ) {
 				if( components != null )
 					components.Dispose();
+				bmpBackBuffer.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -134,6 +135,11 @@ namespace HistogramHorizontal {
     }
 
     protected virtual void DrawControl() {
+      if (bmpBackBuffer.Size != this.ClientSize) {
+        bmpBackBuffer.Dispose();
+        bmpBackBuffer = new Bitmap(this.ClientRectangle.Width, 
+          this.ClientRectangle.Height);
+      }
       Graphics gra = Graphics.FromImage (bmpBackBuffer);
       Brush br = System.Drawing.Brushes.White;
       Rectangle all_rc = new 
@@ -172,6 +178,7 @@ namespace HistogramHorizontal {
       if (gr_br == null) 
         return;
       gra.FillRectangle(gr_br, rc);
+      gr_br.Dispose();
       gra.DrawRectangle(Pens.Black, rc);
       gra.Dispose();
     }

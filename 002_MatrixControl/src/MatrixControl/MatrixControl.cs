@@ -53,6 +53,7 @@ namespace MatrixControl {
 			if( disposing ) {
 				if( components != null )
 					components.Dispose();
+				bmpBackBuffer.Dispose();
 			}
 			base.Dispose( disposing );
 		}

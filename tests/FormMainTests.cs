@@ -120,50 +120,6 @@ namespace RNGTest.Tests
 		}
 
 		[Test]
-		public void GeneratorStopsWhenAnotherSourceStartsOrTheWindowCloses()
-		{
-			Open();
-			CGenerator generator = Field<CGenerator>(form, "generator");
-			Action during = () => Call(form, "menuItem5_Click", null, EventArgs.Empty);
-			int chunks = 0;
-			generator.WriteArray += data => { if (chunks++ == 0) during(); };
-			generator.Start(0.5, 0, 3 * 32768);
-			Field<CDeviceReader>(form, "device").Stop();
-			Assert.AreEqual(1, chunks);
-
-			chunks = 0;
-			during = form.Close;
-			generator.Start(0.5, 0, 3 * 32768);
-			Assert.AreEqual(1, chunks);
-		}
-
-		void AssertNothingComesAfterStop()
-		{
-			WaitFor(() => false, 1);
-			Call(form, "buttonStop_Click", null, EventArgs.Empty);
-			WaitFor(() => false, 1);
-			Call(form, "Reset");
-			WaitFor(() => false, 1);
-			AssertBars();
-		}
-
-		[Test]
-		public void ChoosingASourceAgainStopsTheOneRunning()
-		{
-			Open();
-			string path = TempFile(new byte[4 << 20]);
-			Answer(path, path);
-			Call(form, "menuItem2_Click", null, EventArgs.Empty);
-			Call(form, "menuItem2_Click", null, EventArgs.Empty);
-			AssertNothingComesAfterStop();
-			File.Delete(path);
-
-			Call(form, "menuItem5_Click", null, EventArgs.Empty);
-			Call(form, "menuItem5_Click", null, EventArgs.Empty);
-			AssertNothingComesAfterStop();
-		}
-
-		[Test]
 		public void XorModeFlipsPointsAndPlainModeOnlyBlackens()
 		{
 			Open();

@@ -16,9 +16,9 @@ test: build
 	$(STUBS) xvfb-run -a mono $(NUNIT) --noresult tests/bin/Debug/net48/Tests.dll
 
 rngtest: build
-	$(STUBS) $(X) mono 003_RNGTest/bin/Debug/net48/RNGTest.exe
+	$(STUBS) $(X) mono RNGTest/bin/Debug/net48/RNGTest.exe
 
 rndgenerator: build
-	$(STUBS) $(X) mono 001_RndGenerator/bin/Debug/net48/RndGenerator.exe
+	$(STUBS) $(X) mono RndGenerator/bin/Debug/net48/RndGenerator.exe
 
 .PHONY: build test rngtest rndgenerator

@@ -6,7 +6,7 @@ using static RNGTest.Tests.Reach;
 namespace RNGTest.Tests
 {
 	/// <summary>
-	/// The rules of the controls of 002_MatrixControl that the jobs rest on.
+	/// The rules of the controls of MatrixControl that RNGTest's windows rest on.
 	/// </summary>
 	[TestFixture, Apartment(ApartmentState.STA)]
 	public class ControlTests

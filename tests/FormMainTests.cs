@@ -162,8 +162,8 @@ namespace RNGTest.Tests
 			string twoPages = TempFile(new byte[20000]);
 			string onePage = TempFile(new byte[10000]);
 			Answer(twoPages, onePage);
-			Call(form, "menuItem7_Click", null, EventArgs.Empty);
-			Call(form, "menuItem7_Click", null, EventArgs.Empty);
+			Call(form, "menuItemTestPattern_Click", null, EventArgs.Empty);
+			Call(form, "menuItemTestPattern_Click", null, EventArgs.Empty);
 			Call(form, "buttonNext_Click", null, EventArgs.Empty);
 			File.Delete(twoPages);
 			File.Delete(onePage);

@@ -17,22 +17,22 @@ namespace RNGTest
 
 
 		private System.Windows.Forms.MainMenu mainMenu1;
-		private System.Windows.Forms.MenuItem menuItem1;
-		private System.Windows.Forms.MenuItem menuItem2;
+		private System.Windows.Forms.MenuItem menuItemFile;
+		private System.Windows.Forms.MenuItem menuItemOpen;
 		private HistogramControl.HistogramControl[] histogram;
 		private System.ComponentModel.Container components;
 		private int[] history;
 		private System.Timers.Timer timer;
-		private System.Windows.Forms.MenuItem menuItem3;
-		private System.Windows.Forms.MenuItem menuItem4;
-		private System.Windows.Forms.MenuItem menuItem5;
+		private System.Windows.Forms.MenuItem menuItemTest;
+		private System.Windows.Forms.MenuItem menuItemTestDiehard;
+		private System.Windows.Forms.MenuItem menuItemReadDevice;
 		private System.Windows.Forms.Button buttonStop;
 		private System.Windows.Forms.CheckBox checkBoxXOR;
 		private System.Windows.Forms.Label labelXOR;
 		private System.Windows.Forms.MenuItem menuItemTestBent;
 		private System.Windows.Forms.MenuItem menuItemGenerate;
 		private System.Windows.Forms.Button buttonNext;
-		private System.Windows.Forms.MenuItem menuItem7;
+		private System.Windows.Forms.MenuItem menuItemTestPattern;
 		private MatrixControl.MatrixControl matrixControl1;
 		
 		private	Random rng;
@@ -114,47 +114,47 @@ namespace RNGTest
 		private void InitializeComponent()
 		{
 			this.mainMenu1 = new System.Windows.Forms.MainMenu();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
-			this.menuItem2 = new System.Windows.Forms.MenuItem();
-			this.menuItem5 = new System.Windows.Forms.MenuItem();
+			this.menuItemFile = new System.Windows.Forms.MenuItem();
+			this.menuItemOpen = new System.Windows.Forms.MenuItem();
+			this.menuItemReadDevice = new System.Windows.Forms.MenuItem();
 			this.menuItemGenerate = new System.Windows.Forms.MenuItem();
-			this.menuItem3 = new System.Windows.Forms.MenuItem();
-			this.menuItem4 = new System.Windows.Forms.MenuItem();
+			this.menuItemTest = new System.Windows.Forms.MenuItem();
+			this.menuItemTestDiehard = new System.Windows.Forms.MenuItem();
 			this.menuItemTestBent = new System.Windows.Forms.MenuItem();
 			this.buttonStop = new System.Windows.Forms.Button();
 			this.checkBoxXOR = new System.Windows.Forms.CheckBox();
 			this.labelXOR = new System.Windows.Forms.Label();
 			this.buttonNext = new System.Windows.Forms.Button();
 			this.matrixControl1 = new MatrixControl.MatrixControl();
-			this.menuItem7 = new System.Windows.Forms.MenuItem();
+			this.menuItemTestPattern = new System.Windows.Forms.MenuItem();
 			this.SuspendLayout();
 			// 
 			// mainMenu1
 			// 
 			this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																					  this.menuItem1,
-																					  this.menuItem3});
+																					  this.menuItemFile,
+																					  this.menuItemTest});
 			// 
-			// menuItem1
+			// menuItemFile
 			// 
-			this.menuItem1.Index = 0;
-			this.menuItem1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																					  this.menuItem2,
-																					  this.menuItem5,
+			this.menuItemFile.Index = 0;
+			this.menuItemFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																					  this.menuItemOpen,
+																					  this.menuItemReadDevice,
 																					  this.menuItemGenerate});
-			this.menuItem1.Text = "File";
+			this.menuItemFile.Text = "File";
 			// 
-			// menuItem2
+			// menuItemOpen
 			// 
-			this.menuItem2.Index = 0;
-			this.menuItem2.Text = "Open";
-			this.menuItem2.Click += new System.EventHandler(this.menuItem2_Click);
+			this.menuItemOpen.Index = 0;
+			this.menuItemOpen.Text = "Open";
+			this.menuItemOpen.Click += new System.EventHandler(this.menuItemOpen_Click);
 			// 
-			// menuItem5
+			// menuItemReadDevice
 			// 
-			this.menuItem5.Index = 1;
-			this.menuItem5.Text = "Read from device";
-			this.menuItem5.Click += new System.EventHandler(this.menuItem5_Click);
+			this.menuItemReadDevice.Index = 1;
+			this.menuItemReadDevice.Text = "Read from device";
+			this.menuItemReadDevice.Click += new System.EventHandler(this.menuItemReadDevice_Click);
 			// 
 			// menuItemGenerate
 			// 
@@ -162,20 +162,20 @@ namespace RNGTest
 			this.menuItemGenerate.Text = "Generate P-RNG";
 			this.menuItemGenerate.Click += new System.EventHandler(this.menuItemGenerate_Click);
 			// 
-			// menuItem3
+			// menuItemTest
 			// 
-			this.menuItem3.Index = 1;
-			this.menuItem3.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																					  this.menuItem4,
+			this.menuItemTest.Index = 1;
+			this.menuItemTest.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																					  this.menuItemTestDiehard,
 																					  this.menuItemTestBent,
-																					  this.menuItem7});
-			this.menuItem3.Text = "Test";
+																					  this.menuItemTestPattern});
+			this.menuItemTest.Text = "Test";
 			// 
-			// menuItem4
+			// menuItemTestDiehard
 			// 
-			this.menuItem4.Index = 0;
-			this.menuItem4.Text = "Diehard";
-			this.menuItem4.Click += new System.EventHandler(this.menuItem4_Click);
+			this.menuItemTestDiehard.Index = 0;
+			this.menuItemTestDiehard.Text = "Diehard";
+			this.menuItemTestDiehard.Click += new System.EventHandler(this.menuItemTestDiehard_Click);
 			// 
 			// menuItemTestBent
 			// 
@@ -232,11 +232,11 @@ namespace RNGTest
 			this.matrixControl1.TabIndex = 9;
 			this.matrixControl1.XOR = true;
 			// 
-			// menuItem7
+			// menuItemTestPattern
 			// 
-			this.menuItem7.Index = 2;
-			this.menuItem7.Text = "Pattern";
-			this.menuItem7.Click += new System.EventHandler(this.menuItem7_Click);
+			this.menuItemTestPattern.Index = 2;
+			this.menuItemTestPattern.Text = "Pattern";
+			this.menuItemTestPattern.Click += new System.EventHandler(this.menuItemTestPattern_Click);
 			// 
 			// FormMain
 			// 
@@ -282,7 +282,7 @@ namespace RNGTest
 		delegate void DeviceWriteArrayHandler(byte[] data);
 		delegate void DeviceWriteHandler(ushort x,ushort y);
 
-		private void menuItem2_Click(object sender, System.EventArgs e)
+		private void menuItemOpen_Click(object sender, System.EventArgs e)
 		{
 			// Clearing before any source starts keeps counts from an earlier run out of the new
 			// histogram.
@@ -305,7 +305,7 @@ namespace RNGTest
 
 		}
 
-		private void menuItem5_Click(object sender, System.EventArgs e)
+		private void menuItemReadDevice_Click(object sender, System.EventArgs e)
 		{
 			Reset();
 			file.Stop();
@@ -456,7 +456,7 @@ namespace RNGTest
 			
 		}
 
-		private void menuItem4_Click(object sender, System.EventArgs e)
+		private void menuItemTestDiehard_Click(object sender, System.EventArgs e)
 			{
 				/* Selecciono fitxer */
 
@@ -556,7 +556,7 @@ namespace RNGTest
 
 		}
 		
-		private void menuItem7_Click(object sender, EventArgs e)
+		private void menuItemTestPattern_Click(object sender, EventArgs e)
 		{
 			
 			matrixControl1.DrawChessboard();

@@ -21,7 +21,7 @@ namespace RNGTest.Tests
 			Environment.SetEnvironmentVariable("EZUSB_DEVICE", devicePath);
 			RndGenerator.Form1 form = new RndGenerator.Form1();
 			Environment.SetEnvironmentVariable("EZUSB_DEVICE", null);
-			Field<NumericUpDown>(form, "numericUpDownkB").Value = bytes;
+			Field<NumericUpDown>(form, "numericUpDownBytes").Value = bytes;
 			Answer(new string[] { savePath }.Concat(answers).ToArray());
 			Call(form, "buttonSave_Click", null, EventArgs.Empty);
 			form.Dispose();

@@ -9,8 +9,8 @@ namespace RndGenerator
 {
 	public class Form1 : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.NumericUpDown numericUpDownkB;
-		private System.Windows.Forms.Label labelKBytes;
+		private System.Windows.Forms.NumericUpDown numericUpDownBytes;
+		private System.Windows.Forms.Label labelBytes;
 		private System.Windows.Forms.Button buttonSave;
 		private System.Windows.Forms.ProgressBar progressBarFile;
 		/// <summary>
@@ -25,7 +25,7 @@ namespace RndGenerator
 			//
 			InitializeComponent();
 			// Overrides the designer's starting value of 1.
-			numericUpDownkB.Value = 3000;
+			numericUpDownBytes.Value = 3000;
 			progressBarFile.Value = 0;
 
 			Init(); // check usb
@@ -56,42 +56,42 @@ namespace RndGenerator
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.numericUpDownkB = new System.Windows.Forms.NumericUpDown();
-			this.labelKBytes = new System.Windows.Forms.Label();
+			this.numericUpDownBytes = new System.Windows.Forms.NumericUpDown();
+			this.labelBytes = new System.Windows.Forms.Label();
 			this.buttonSave = new System.Windows.Forms.Button();
 			this.progressBarFile = new System.Windows.Forms.ProgressBar();
-			((System.ComponentModel.ISupportInitialize)(this.numericUpDownkB)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.numericUpDownBytes)).BeginInit();
 			this.SuspendLayout();
 			// 
-			// numericUpDownkB
+			// numericUpDownBytes
 			// 
-			this.numericUpDownkB.Location = new System.Drawing.Point(56, 48);
-			this.numericUpDownkB.Maximum = new System.Decimal(new int[] {
+			this.numericUpDownBytes.Location = new System.Drawing.Point(56, 48);
+			this.numericUpDownBytes.Maximum = new System.Decimal(new int[] {
 																					-1318043648,
 																					0,
 																					0,
 																					0});
-			this.numericUpDownkB.Minimum = new System.Decimal(new int[] {
+			this.numericUpDownBytes.Minimum = new System.Decimal(new int[] {
 																					1,
 																					0,
 																					0,
 																					0});
-			this.numericUpDownkB.Name = "numericUpDownkB";
-			this.numericUpDownkB.Size = new System.Drawing.Size(88, 20);
-			this.numericUpDownkB.TabIndex = 0;
-			this.numericUpDownkB.Value = new System.Decimal(new int[] {
+			this.numericUpDownBytes.Name = "numericUpDownBytes";
+			this.numericUpDownBytes.Size = new System.Drawing.Size(88, 20);
+			this.numericUpDownBytes.TabIndex = 0;
+			this.numericUpDownBytes.Value = new System.Decimal(new int[] {
 																				  1,
 																				  0,
 																				  0,
 																				  0});
 			// 
-			// labelKBytes
+			// labelBytes
 			// 
-			this.labelKBytes.Location = new System.Drawing.Point(40, 16);
-			this.labelKBytes.Name = "labelKBytes";
-			this.labelKBytes.Size = new System.Drawing.Size(120, 24);
-			this.labelKBytes.TabIndex = 1;
-			this.labelKBytes.Text = "Bytes to download:";
+			this.labelBytes.Location = new System.Drawing.Point(40, 16);
+			this.labelBytes.Name = "labelBytes";
+			this.labelBytes.Size = new System.Drawing.Size(120, 24);
+			this.labelBytes.TabIndex = 1;
+			this.labelBytes.Text = "Bytes to download:";
 			// 
 			// buttonSave
 			// 
@@ -115,11 +115,11 @@ namespace RndGenerator
 			this.ClientSize = new System.Drawing.Size(192, 150);
 			this.Controls.Add(this.progressBarFile);
 			this.Controls.Add(this.buttonSave);
-			this.Controls.Add(this.labelKBytes);
-			this.Controls.Add(this.numericUpDownkB);
+			this.Controls.Add(this.labelBytes);
+			this.Controls.Add(this.numericUpDownBytes);
 			this.Name = "Form1";
 			this.Text = "RND Generator";
-			((System.ComponentModel.ISupportInitialize)(this.numericUpDownkB)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.numericUpDownBytes)).EndInit();
 			this.ResumeLayout(false);
 
 		}
@@ -169,7 +169,7 @@ namespace RndGenerator
 		private void buttonSave_Click(object sender, System.EventArgs e)
 		
 		{
-			Int64 BytesToDownload = Convert.ToInt64(numericUpDownkB.Value);
+			Int64 BytesToDownload = Convert.ToInt64(numericUpDownBytes.Value);
 			SaveFileDialog saveFile = new SaveFileDialog();
 			FileStream DestFile = null;
 

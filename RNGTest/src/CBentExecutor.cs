@@ -38,17 +38,11 @@ namespace RNGTest
 
 			bent_process.Start();
 
-			StreamReader sr = bent_process.StandardOutput;
-
-			System.IO.TextReader tr = sr;
-
-			string bent_output = tr.ReadToEnd();
+			string bent_output = bent_process.StandardOutput.ReadToEnd();
 			bent_process.WaitForExit();
 			bent_process.Close();
 
-			BentData data = this.Parse(bent_output);
-
-			return data;
+			return this.Parse(bent_output);
 		}
 
 		private BentData Parse(string bent_output)
@@ -297,11 +291,10 @@ namespace RNGTest
 			int len = num.Length - 1;
 			if (num[len] == ',')
 			{
-				string res = num.Substring(0, len);
-				return res;
+				return num.Substring(0, len);
 			}
 
-			return tokens[7];
+			return num;
 		}
 
 		/// <summary>

@@ -14,13 +14,11 @@ namespace RNGTest
 		private string app_dir;
 		private string diewrap_path;
         private string diewrap_args;
-		private string system_path;
 		public CDiehardExecutor()
 		{
-            system_path = System.Environment.SystemDirectory;
             // The tool is looked for in the system directory, or on PATH when that is empty, as
             // under Mono; the directory is also the working directory of the child process.
-            app_dir = system_path;
+            app_dir = System.Environment.SystemDirectory;
 			diewrap_path = Path.Combine(app_dir, "diewrap.exe");
             diewrap_args = " -t 111111111111111 ";
         }
@@ -43,18 +41,13 @@ namespace RNGTest
             dieWrap.StartInfo.Arguments = diewrap_args + "\"" + filename + "\"";
             dieWrap.Start();
 
-            StreamReader sr = dieWrap.StandardOutput;
-            TextReader tr = sr;
-
             // Reading all of standard output blocks until the tool closes its output; the process
             // is then waited for and its handles released.
-            string output = tr.ReadToEnd();
+            string output = dieWrap.StandardOutput.ReadToEnd();
             dieWrap.WaitForExit();
             dieWrap.Close();
 
-            DiehardData diehardData = Parse(output);
-
-            return diehardData;
+            return Parse(output);
         }
 
         private DiehardData Parse(string output)
@@ -247,7 +240,7 @@ namespace RNGTest
 
                 // The invariant culture makes '.' the decimal separator whatever the machine
                 // locale is.
-                return Double.Parse(str, (IFormatProvider)CultureInfo.InvariantCulture);
+                return Double.Parse(str, CultureInfo.InvariantCulture);
             }
             catch
             {

@@ -50,7 +50,7 @@ namespace RNGTest
 			// Thirty-two bars, 8 pixels wide each, fill the 256-pixel form width; the count must
 			// match history and the bucket size of 8 used when drawing.
 			histogram=new HistogramControl.HistogramControl[32];
-			for (int i=0;i<32;i++)
+			for (int i=0;i<histogram.Length;i++)
 			{
 				histogram[i]=new HistogramControl.HistogramControl();
 				histogram[i].Color_Limit_1=0.7;
@@ -271,7 +271,7 @@ namespace RNGTest
 		private void Reset()
 		{
 			matrixControl1.Clear();
-			for (int i=0;i<32;i++)
+			for (int i=0;i<histogram.Length;i++)
 			{
 				histogram[i].Number=0;
 				history[i]=0;
@@ -371,17 +371,13 @@ namespace RNGTest
 				{	
 					// Bars are scaled to the tallest bucket, so the fullest bucket always reads
 					// 1.0; counts of 5, 10 and 20 become 0.25, 0.5 and 1.0.
-					double number=((double)history[l])/((double)max);
-
-					histogram[l].Number=number;
+					histogram[l].Number=(double)history[l]/max;
 				}
 			}
 
 
 
 			Application.DoEvents();
-				return;
-			
 		}
 
 		private void buttonStop_Click(object sender, System.EventArgs e)
@@ -481,11 +477,8 @@ namespace RNGTest
 
 				/* Copy file */
 
-				Random rng=new Random();
-					string randomNumber=rng.Next(10000).ToString();
-			
-					// This copy takes a fixed "x" prefix instead of the random number drawn above,
-					// so two runs on files with the same name share one copy path.
+					// This copy takes a fixed "x" prefix, unlike the Bent copy's random one, so two
+					// runs on files with the same name share one copy path.
 					string newFile=Path.Combine(Path.GetTempPath(),"x"+Path.GetFileName(filename));
 				
 				System.IO.File.Copy(filename,newFile,true);
@@ -512,13 +505,9 @@ namespace RNGTest
 		
 			if (f.ShowDialog()!=DialogResult.OK) return;
 
-			double a_01=f.a_01;
-			double p=f.p;
-			int N=f.N;
-	
 			// Stop halts the generator after the chunk it is drawing.
 			buttonStop.Visible=true;
-			generator.Start(p,a_01,N);
+			generator.Start(f.p,f.a_01,f.N);
 		}
 
 		private void buttonNext_Click(object sender, EventArgs e)
@@ -578,10 +567,8 @@ namespace RNGTest
 
 			
 
-			long fileLength=fsBits.Length;
-
 			// A file shorter than one page is closed, and Next, finding no stream, hides itself.
-			if (fileLength<8192) 
+			if (fsBits.Length<8192) 
 			{
 				fsBits.Close();
 				fsBits=null;

@@ -218,11 +218,9 @@ namespace RndGenerator
 						BytesToDownload -= FileBuffer.Length;
 						Count += FileBuffer.Length;
 					}
-					double percent = 0;
 					// Total is at least 1 because the control's minimum is 1, so this never divides by
 					// zero; for example 32768 of 100000 bytes gives 32.
-					percent = (double)Count / (double)Total;
-					percent = percent * 100;
+					double percent = (double)Count / Total * 100;
 					progressBarFile.Value = (Int32) percent;
 					this.Refresh();
 					// Lets the form repaint and handle input while the loop runs on the UI thread; Save is

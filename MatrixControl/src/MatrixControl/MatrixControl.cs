@@ -217,7 +217,6 @@ namespace MatrixControl {
 
     protected void DrawToControl2(int x, int y) {
       if(mode_xor) {
-        Color colorBlack= System.Drawing.Color.Black, colorWhite = System.Drawing.Color.White;
         Color c = bmpBackBuffer.GetPixel(x,y);
         bool isWhite = false;
         // Only exact opaque white counts as white; any other colour becomes white.
@@ -315,8 +314,6 @@ namespace MatrixControl {
         int x = data[n];
         int y = data[n + 1];
         if (mode_xor) {
-          Color colorBlack = System.Drawing.Color.Black, 
-            colorWhite = System.Drawing.Color.White;
           Color c = bmpBackBuffer.GetPixel(x,y);
           bool isWhite = false;
           if (c.A == 255 && c.R == 255 && c.G == 255 && c.B == 255) 

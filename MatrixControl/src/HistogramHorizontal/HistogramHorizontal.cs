@@ -152,14 +152,14 @@ namespace HistogramHorizontal {
       }
       double width = this.ClientRectangle.Width;
       // Bar length across the width, truncated: 0.5 × 120 = 60 pixels from the left edge.
-      int real_height = (int)((number_to_draw) * width);
-      if (real_height == 0) {
+      int real_width = (int)((number_to_draw) * width);
+      if (real_width == 0) {
         gra.Dispose();
         return;
       }
       Point point = new Point(0, 0); 
       Rectangle rc = new 
-        Rectangle(point, new Size(real_height, this.ClientRectangle.Height));
+        Rectangle(point, new Size(real_width, this.ClientRectangle.Height));
       Brush gr_br;
       // Limits are checked in order, so if Color_Limit_1 ≥ Color_Limit_2, colorTwo is never used.
       // Angle 90 runs black at the top to the colour at the bottom.

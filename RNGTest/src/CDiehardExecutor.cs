@@ -56,12 +56,12 @@ namespace RNGTest
             // harmless because matching uses StartsWith and numbers are read at fixed columns.
             string[] outputs = output.Split('\n');
 
-            string bs, co, cos, r31, r32, r6, ms, mo, moo, mdna, o1, o1_stream1, o1_stream2, d_sums, d_plot, d_sph,
+            string bs, co, cos, r31, r32, r6, ms, mo, moo, mdna, o1_stream1, o1_stream2, o1_specific, d_park, d_mdist, d_sph,
                 sq, osum, rs1, rs1_down, rs2, rs2_down, c_w, c_t;
 
             // A test whose line never appears keeps null here, and the number getters turn null
             // into 0.0.
-            bs = co = cos = r31 = r32 = r6 = ms = mo = moo = mdna = o1 = o1_stream1 = o1_stream2 = d_sums = d_plot
+            bs = co = cos = r31 = r32 = r6 = ms = mo = moo = mdna = o1_stream1 = o1_stream2 = o1_specific = d_park = d_mdist
                 = d_sph = sq = osum = rs1 = rs1_down = rs2 = rs2_down = c_w = c_t = null;
 
             // If a prefix matches more than one line, the last matching line wins.
@@ -100,19 +100,19 @@ namespace RNGTest
                     mdna = s;
 
                 if(s.StartsWith(" 7.1  Count 1's in Stream of Bytes"))
-                    o1 = s;
-
-                if(s.StartsWith(" 7.2  Count 1's in Stream of Bytes"))
                     o1_stream1 = s;
 
-                if(s.StartsWith(" 8    Count 1's in Specific Bytes"))
+                if(s.StartsWith(" 7.2  Count 1's in Stream of Bytes"))
                     o1_stream2 = s;
 
+                if(s.StartsWith(" 8    Count 1's in Specific Bytes"))
+                    o1_specific = s;
+
                 if(s.StartsWith(" 9    Parking Lot Test"))
-                    d_sums = s;
+                    d_park = s;
 
                 if(s.StartsWith("10    Minimum Distance Test"))
-                    d_plot = s;
+                    d_mdist = s;
 
                 if(s.StartsWith("11    Random Spheres Test"))
                     d_sph = s;
@@ -145,14 +145,12 @@ namespace RNGTest
             DiehardData ddiehard = new DiehardData();
 
             ddiehard.sBirthday = bs;
-            // The variable names do not follow the field names here: o1 goes to Stream1,
-            // o1_stream1 to Stream2, o1_stream2 to Specific.
-            ddiehard.sCount1Specific = o1_stream2;
-            ddiehard.sCount1Stream1 = o1;
-            ddiehard.sCount1Stream2 = o1_stream1;
+            ddiehard.sCount1Specific = o1_specific;
+            ddiehard.sCount1Stream1 = o1_stream1;
+            ddiehard.sCount1Stream2 = o1_stream2;
             ddiehard.sCrapsThrows = c_t;
             ddiehard.sCrapsWins = c_w;
-            ddiehard.sMinDistance = d_plot;
+            ddiehard.sMinDistance = d_mdist;
             ddiehard.sMonkey20bit = ms;
             ddiehard.sMonkeyDNA = mdna;
             ddiehard.sMonkeyOPSO = mo;
@@ -160,7 +158,7 @@ namespace RNGTest
             ddiehard.sOverLapping1 = co;
             ddiehard.sOverLapping2 = cos;
             ddiehard.sOverSums = osum;
-            ddiehard.sParkingLot = d_sums;
+            ddiehard.sParkingLot = d_park;
             ddiehard.sRandSPheres = d_sph;
             ddiehard.sRanks31 = r31;
             ddiehard.sRanks32 = r32;
@@ -172,12 +170,12 @@ namespace RNGTest
             ddiehard.sSqeeze = sq;
 
             ddiehard.dBirthday = GetNumSecond(bs);
-            ddiehard.dCount1Specific = GetNumSecond(o1_stream2);
-            ddiehard.dCount1Stream1 = GetNumSecond(o1);
-            ddiehard.dCount1Stream2 = GetNumSecond(o1_stream1);
+            ddiehard.dCount1Specific = GetNumSecond(o1_specific);
+            ddiehard.dCount1Stream1 = GetNumSecond(o1_stream1);
+            ddiehard.dCount1Stream2 = GetNumSecond(o1_stream2);
             ddiehard.dCrapsThrows = GetNumSecond(c_t);
             ddiehard.dCrapsWins = GetNumSecond(c_w);
-            ddiehard.dMinDistance = GetNumSecond(d_plot);
+            ddiehard.dMinDistance = GetNumSecond(d_mdist);
             ddiehard.dMonkey20bit = GetNumSecond(ms);
             ddiehard.dMonkeyDNA = GetNumSecond(mdna);
             ddiehard.dMonkeyOPSO = GetNumSecond(mo);
@@ -185,7 +183,7 @@ namespace RNGTest
             ddiehard.dOverLapping1 = GetNumSecond(co);
             ddiehard.dOverLapping2 = GetNumSecond(cos);
             ddiehard.dOverSums = GetNumSecond(osum);
-            ddiehard.dParkingLot = GetNumSecond(d_sums);
+            ddiehard.dParkingLot = GetNumSecond(d_park);
             ddiehard.dRandSPheres = GetNumSecond(d_sph);
             ddiehard.dRanks31 = GetNumSecond(r31);
             ddiehard.dRanks32 = GetNumSecond(r32);
@@ -197,12 +195,12 @@ namespace RNGTest
             ddiehard.dSqeeze = GetNumSecond(sq);
 
             ddiehard.dBirthdayLeft = GetNumFirst(bs);
-            ddiehard.dCount1SpecificLeft = GetNumFirst(o1_stream2);
-            ddiehard.dCount1Stream1Left = GetNumFirst(o1);
-            ddiehard.dCount1Stream2Left = GetNumFirst(o1_stream1);
+            ddiehard.dCount1SpecificLeft = GetNumFirst(o1_specific);
+            ddiehard.dCount1Stream1Left = GetNumFirst(o1_stream1);
+            ddiehard.dCount1Stream2Left = GetNumFirst(o1_stream2);
             ddiehard.dCrapsThrowsLeft = GetNumFirst(c_t);
             ddiehard.dCrapsWinsLeft = GetNumFirst(c_w);
-            ddiehard.dMinDistanceLeft = GetNumFirst(d_plot);
+            ddiehard.dMinDistanceLeft = GetNumFirst(d_mdist);
             ddiehard.dMonkey20bitLeft = GetNumFirst(ms);
             ddiehard.dMonkeyDNALeft = GetNumFirst(mdna);
             ddiehard.dMonkeyOPSOLeft = GetNumFirst(mo);
@@ -210,7 +208,7 @@ namespace RNGTest
             ddiehard.dOverLapping1Left = GetNumFirst(co);
             ddiehard.dOverLapping2Left = GetNumFirst(cos);
             ddiehard.dOverSumsLeft = GetNumFirst(osum);
-            ddiehard.dParkingLotLeft = GetNumFirst(d_sums);
+            ddiehard.dParkingLotLeft = GetNumFirst(d_park);
             ddiehard.dRandSPheresLeft = GetNumFirst(d_sph);
             ddiehard.dRanks31Left = GetNumFirst(r31);
             ddiehard.dRanks32Left = GetNumFirst(r32);

@@ -30,8 +30,8 @@ namespace RNGTest
 		private System.Windows.Forms.Label labela11;
 		private System.Windows.Forms.Label labela12;
 		private System.Windows.Forms.Label labela13;
-		private System.Windows.Forms.Label label14;
-		private System.Windows.Forms.Label label15;
+		private System.Windows.Forms.Label labela14;
+		private System.Windows.Forms.Label labela15;
 		private System.Windows.Forms.Label labela16;
 		private System.Windows.Forms.CheckBox checkBoxEntropy;
 		private System.Windows.Forms.CheckBox checkBoxMonteCarlo;
@@ -142,8 +142,8 @@ namespace RNGTest
 			this.labela11 = new System.Windows.Forms.Label();
 			this.labela12 = new System.Windows.Forms.Label();
 			this.labela13 = new System.Windows.Forms.Label();
-			this.label14 = new System.Windows.Forms.Label();
-			this.label15 = new System.Windows.Forms.Label();
+			this.labela14 = new System.Windows.Forms.Label();
+			this.labela15 = new System.Windows.Forms.Label();
 			this.labela16 = new System.Windows.Forms.Label();
 			this.checkBoxEntropy = new System.Windows.Forms.CheckBox();
 			this.checkBoxMonteCarlo = new System.Windows.Forms.CheckBox();
@@ -323,21 +323,21 @@ namespace RNGTest
 			this.labela13.TabIndex = 18;
 			this.labela13.Text = "13";
 			// 
-			// label14
+			// labela14
 			// 
-			this.label14.Location = new System.Drawing.Point(64, 480);
-			this.label14.Name = "label14";
-			this.label14.Size = new System.Drawing.Size(192, 16);
-			this.label14.TabIndex = 19;
-			this.label14.Text = "14";
+			this.labela14.Location = new System.Drawing.Point(64, 480);
+			this.labela14.Name = "labela14";
+			this.labela14.Size = new System.Drawing.Size(192, 16);
+			this.labela14.TabIndex = 19;
+			this.labela14.Text = "14";
 			// 
-			// label15
+			// labela15
 			// 
-			this.label15.Location = new System.Drawing.Point(64, 504);
-			this.label15.Name = "label15";
-			this.label15.Size = new System.Drawing.Size(192, 16);
-			this.label15.TabIndex = 20;
-			this.label15.Text = "15";
+			this.labela15.Location = new System.Drawing.Point(64, 504);
+			this.labela15.Name = "labela15";
+			this.labela15.Size = new System.Drawing.Size(192, 16);
+			this.labela15.TabIndex = 20;
+			this.labela15.Text = "15";
 			// 
 			// labela16
 			// 
@@ -615,8 +615,8 @@ namespace RNGTest
 			this.Controls.Add(this.checkBoxMonteCarlo);
 			this.Controls.Add(this.checkBoxEntropy);
 			this.Controls.Add(this.labela16);
-			this.Controls.Add(this.label15);
-			this.Controls.Add(this.label14);
+			this.Controls.Add(this.labela15);
+			this.Controls.Add(this.labela14);
 			this.Controls.Add(this.labela13);
 			this.Controls.Add(this.labela12);
 			this.Controls.Add(this.labela11);

@@ -852,7 +852,7 @@ namespace RNGTest
 		{
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.ClientSize = new System.Drawing.Size(560, 462);
-			this.Name = "FormBentResults3";
+			this.Name = "FormBentResults";
 			this.Text = "Bent results";
 		}
 		#endregion

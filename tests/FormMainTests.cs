@@ -8,7 +8,7 @@ using static RNGTest.Tests.Reach;
 namespace RNGTest.Tests
 {
 	/// <summary>
-	/// The jobs of the main window, through the readers and the generator as FormMain joins them.
+	/// What the main window shows, through the readers and the generator as FormMain joins them.
 	/// </summary>
 	[TestFixture, Apartment(ApartmentState.STA)]
 	public class FormMainTests
